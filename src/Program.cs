@@ -11,8 +11,8 @@ namespace TestApp
         static void Main(string[] args)
         {
             // Your application's launching code
-            string fileName = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
-            string path = Path.Combine(fileName, "output.txt");
+            string directory = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
+            string path = Path.Combine(directory, "output.txt");
             // Appends, so each run adds one line beside the executable.
             File.AppendAllText(path, "Server" + Environment.NewLine);
             StartUp startup = new StartUp();
